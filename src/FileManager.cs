@@ -1,0 +1,9 @@
+namespace IXVIRO.Helper
+{
+    public class FileManager
+    {
+        public void Close()
+        {
+        }
+    }
+}
