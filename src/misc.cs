@@ -20,11 +20,10 @@ namespace  IXVIRO.Helper
             * a_OutLen = 0;
             
             x_Bf.Serialize(x_Ms, a_InData);
-            System.UInt32 x_Len = (uint)x_Ms.Position;
-            * a_OutLen = (int)x_Len;
+            int x_Len = (int)x_Ms.Position;
+            * a_OutLen = x_Len;
             byte [] x_OutPut = new byte[x_Len];
-            byte[] x_Buffer;
-            x_Buffer = x_Ms.GetBuffer();            
+            byte[] x_Buffer = x_Ms.GetBuffer();
             for(int x_Idx = 0; x_Idx < *a_OutLen; x_Idx ++)
             {
                 x_OutPut[x_Idx] = x_Buffer[x_Idx];
