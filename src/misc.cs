@@ -39,12 +39,9 @@ namespace  IXVIRO.Helper
                 return null;
             }
             BinaryFormatter x_Bf = new BinaryFormatter();
-            MemoryStream x_Ms = null;
-            x_Ms = new MemoryStream(a_InData);            
+            MemoryStream x_Ms = new MemoryStream(a_InData);
             x_Ms.Position = 0;            
-            object x_Testobj = x_Bf.Deserialize(x_Ms);
-
-			return x_Testobj;
+            return x_Bf.Deserialize(x_Ms);
         }
     }
 }
